@@ -151,6 +151,7 @@ public class RewardVideoCompleted :MessageHandler
                     // mShowCompleted must be set through SetCallBack before a matching completion
                     // message arrives.
                     mShowCompleted(message.value1);
+                    return true;
                 }
             }
             else if (screenIndex == MainUIController.MainScreen|| screenIndex == MainUIController.StageScreen)
@@ -158,16 +159,16 @@ public class RewardVideoCompleted :MessageHandler
                 if (screenType == RewardVideo.ScreenType.Main)
                 {
                     mShowCompleted(message.value1);
+                    return true;
                 }
             }else if (screenIndex == MainUIController.GameSettleScreen)
             {
                 if(screenType == RewardVideo.ScreenType.GameSettle)
                 {
                     mShowCompleted(message.value1);
+                    return true;
                 }
             }
-            // Returning true for every completion message, matched or not.
-            return true;
         }
         return false;
     }
