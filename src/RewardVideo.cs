@@ -50,7 +50,7 @@ public class RewardVideo : UIMsgProcessor {
                 mUISprite.spriteName = "videoRewardGemAvailable";
                 // mRewardType is only set when an ad is loaded, so an unloaded button keeps the
                 // previous type.
-                mRewardType = 1;
+                mRewardType = RewardType_Gem;
             }
             else
             {
@@ -60,7 +60,7 @@ public class RewardVideo : UIMsgProcessor {
             if (loaded)
             {
                 mUISprite.spriteName = "videoRewardCoinAvailable";
-                mRewardType = 2;
+                mRewardType = RewardType_Coin;
             }
             else
             {
